@@ -1,0 +1,56 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Static shot flag set by touch or mouse; other scripts read shotID, 1 while held and 0 once
+/// released.
+/// </summary>
+[Serializable]
+public class buttonShotScript : MonoBehaviour
+{
+	[NonSerialized]
+	public static int shotID;
+	
+	
+	// Update is called once per frame
+	public virtual void Update()
+	{
+		for (int i = 0; i < ((Array)Input.touches).Length; i++)
+		{
+			var touch = Input.touches[i];
+			
+			var ray = Camera.main.ScreenPointToRay(touch.position);
+			
+			RaycastHit hit = default;
+			
+			// Only touches whose ray hits this button within 100 units count; touches elsewhere
+			// leave shotID unchanged.
+			if (Physics.Raycast(ray, out hit, (float)100) && hit.collider.gameObject == this.gameObject)
+			{
+				switch (touch.phase)
+				{
+					case TouchPhase.Began:
+						shotID = 1;
+						break;
+					case TouchPhase.Ended:
+						shotID = 0;
+						break;
+					case TouchPhase.Stationary:
+						break;
+					case TouchPhase.Moved:
+						break;
+				}
+			}
+		}
+	}
+	
+	public virtual void OnMouseDown()
+	{
+		shotID = 1;
+	}
+	
+	public virtual void OnMouseUp()
+	{
+		shotID = 0;
+	}
+}

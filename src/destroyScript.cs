@@ -1,0 +1,16 @@
+using System;
+using System.Collections;
+using UnityEngine;
+
+[Serializable]
+public class destroyScript : MonoBehaviour
+{
+	
+	
+	// Use this for initialization
+	public virtual IEnumerator Start()
+	{
+		yield return new WaitForSeconds((float)1);
+		Destroy(this.gameObject);
+	}
+}

@@ -1,0 +1,150 @@
+using System;
+using System.Collections;
+using UnityEngine;
+
+/// <summary>
+/// Dynamite that, each frame, checks seven assigned walls and removes any within 15 units for 25
+/// points each.
+/// </summary>
+[Serializable]
+public class dynamiteScript : MonoBehaviour
+{
+	public GameObject boomParticle;
+	
+	public GameObject wall;
+	public GameObject walltwo;
+	public GameObject wallthree;
+	public GameObject wallfour;
+	public GameObject wallfive;
+	public GameObject wallsix;
+	public GameObject wallseven;
+	
+	
+	public bool walldis;
+	public bool walldistwo;
+	public bool walldisthree;
+	public bool walldistfour;
+	public bool walldistfive;
+	public bool walldistsix;
+	public bool walldistseven;
+	
+	private scoreScript scoreScript;
+	
+	private liveScript liveScript;
+	
+	
+	// Use this for initialization
+	public virtual IEnumerator Start()
+	{
+		yield return new WaitForSeconds((float)3);
+		Instantiate(boomParticle, this.transform.position, Quaternion.identity);
+	}
+	
+	// Update is called once per frame
+	public virtual void Update()
+	{
+		// All seven wall fields must be assigned; a missing reference throws here every frame.
+		var distanceToWall = Vector3.Distance(this.transform.position, wall.transform.position);
+		var distanceToWallTwo = Vector3.Distance(this.transform.position, walltwo.transform.position);
+		var distanceToWallThree = Vector3.Distance(this.transform.position, wallthree.transform.position);
+		var distanceToWallFour = Vector3.Distance(this.transform.position, wallfour.transform.position);
+		var distanceToWallFive = Vector3.Distance(this.transform.position, wallfive.transform.position);
+		var distanceToWallSix = Vector3.Distance(this.transform.position, wallsix.transform.position);
+		var distanceToWallSeven = Vector3.Distance(this.transform.position, wallseven.transform.position);
+		// A wall at exactly 15 units still counts; the walldis flag stops a second coroutine
+		// starting while one is running.
+		if (!walldis && !(distanceToWall > 15))
+		{
+			StartCoroutine_Auto(peng());
+		}
+		if (!walldistwo && !(distanceToWallTwo > 15))
+		{
+			StartCoroutine_Auto(pengtwo());
+		}
+		if (!walldisthree && !(distanceToWallThree > 15))
+		{
+			StartCoroutine_Auto(pengthree());
+		}
+		if (!walldistfour && !(distanceToWallFour > 15))
+		{
+			StartCoroutine_Auto(pengfour());
+		}
+		if (!walldistfive && !(distanceToWallFive > 15))
+		{
+			StartCoroutine_Auto(pengfive());
+		}
+		if (!walldistsix && !(distanceToWallSix > 15))
+		{
+			StartCoroutine_Auto(pengsix());
+		}
+		if (!walldistseven && !(distanceToWallSeven > 15))
+		{
+			StartCoroutine_Auto(pengseven());
+		}
+	}
+	
+	/// <summary>
+	/// Destroys the first object tagged "wall" after three seconds, not necessarily the referenced
+	/// field; once the flag clears, a wall still in range triggers again, adding another 25.
+	/// </summary>
+	public virtual IEnumerator peng()
+	{
+		walldis = true;
+		// FindGameObjectWithTag gives null when no object carries the tag, and the score is still
+		// added after the wait.
+		Destroy(GameObject.FindGameObjectWithTag("wall"), (float)3);
+		yield return new WaitForSeconds((float)3);
+		scoreScript.score += 25;
+		walldis = false;
+	}
+	
+	public virtual IEnumerator pengtwo()
+	{
+		walldistwo = true;
+		Destroy(GameObject.FindGameObjectWithTag("walltwo"), (float)3);
+		yield return new WaitForSeconds((float)3);
+		scoreScript.score += 25;
+		walldistwo = false;
+	}
+	
+	public virtual IEnumerator pengthree()
+	{
+		walldisthree = true;
+		Destroy(GameObject.FindGameObjectWithTag("wallthree"), (float)3);
+		yield return new WaitForSeconds((float)3);
+		scoreScript.score += 25;
+		walldisthree = false;
+	}
+	public virtual IEnumerator pengfour()
+	{
+		walldistfour = true;
+		Destroy(GameObject.FindGameObjectWithTag("wallfour"), (float)3);
+		yield return new WaitForSeconds((float)3);
+		scoreScript.score += 25;
+		walldistfour = false;
+	}
+	public virtual IEnumerator pengfive()
+	{
+		walldistfive = true;
+		Destroy(GameObject.FindGameObjectWithTag("wallfive"), (float)3);
+		yield return new WaitForSeconds((float)3);
+		scoreScript.score += 25;
+		walldistfive = false;
+	}
+	public virtual IEnumerator pengsix()
+	{
+		walldistsix = true;
+		Destroy(GameObject.FindGameObjectWithTag("wallsix"), (float)3);
+		yield return new WaitForSeconds((float)3);
+		scoreScript.score += 25;
+		walldistsix = false;
+	}
+	public virtual IEnumerator pengseven()
+	{
+		walldistseven = true;
+		Destroy(GameObject.FindGameObjectWithTag("wallseven"), (float)3);
+		yield return new WaitForSeconds((float)3);
+		scoreScript.score += 25;
+		walldistseven = false;
+	}
+}

@@ -1,0 +1,35 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Sets this object's material to gray once lightswitch is true; nothing here ever restores the
+/// original color.
+/// </summary>
+[Serializable]
+public class grayScript : MonoBehaviour
+{
+	private lightScript lightScript;
+	
+	public Color colorgray;
+	
+	public grayScript()
+	{
+		colorgray = Color.gray;
+	}
+	
+	// Update is called once per frame
+	public virtual void Update()
+	{
+		bool onoff = true;
+		if (lightScript.lightswitch == onoff)
+		{
+			graynow();
+		}
+	}
+	
+	public virtual void graynow()
+	{
+		// Lerp between two identical colors always yields colorgray, whatever the factor.
+		GetComponent<Renderer>().material.color = Color.Lerp(colorgray, colorgray, (float)0);
+	}
+}
