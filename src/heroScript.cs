@@ -262,9 +262,14 @@
               char_up = true;
               movedown = false;
             }
+            // The flying timer is cleared too, as a landing clears it, or it would set isflying
+            // again below.
             if (uphit == true)
               if (Input.GetKeyDown("down"))
+              {
                 isflying = false;
+                isflyingtimer = 0;
+              }
             // While flying, the vertical axis steers and a constant sink of vSpeed per second
             // pulls the hero down. At 60 fps with no input that is about 0.33 units per frame.
             if (isflying == true)
