@@ -382,16 +382,14 @@
               // Rises by 0.1 * 60 = 6 per second of holding fly, whatever the frame rate.
               isflyingtimer += 0.1f * Time.deltaTime * 60;
             }
-            // It passes 0.33 after about 0.055 s and 0.4 after about 0.067 s, so the sound flag is
-            // set for roughly one frame at 60 fps. isflying then stays true until a landing, or
+            // It passes 0.33 after about 0.055 s. The sound flag is set only on the frame that
+            // flight begins, whatever the frame rate. isflying then stays true until a landing, or
             // until the down key is pressed while uphit is set.
             if (!(isflyingtimer <= 0.33f))
             {
+              helisfx_isplaying = !isflying;
               isflying = true;
-              helisfx_isplaying = true;
             }
-            if (!(isflyingtimer <= 0.4f))
-              helisfx_isplaying = false;
             if (helisfx_isplaying == true)
               StartCoroutine_Auto(helisfx_come());
             // tntID is cleared so one press drops one stick. Both coroutines start even with no
