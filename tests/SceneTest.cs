@@ -39,7 +39,7 @@ public abstract class SceneTest
 	{
 		heroScript.keyboard_ready = 1; heroScript.hero_move_direction = true; heroScript.level = 1;
 		heroScript.isflying = false; heroScript.movedown = false; heroScript.shotDir = 1;
-		heroScript.pSpeed = 20; heroScript.speedX = 1.5f; liveScript.live = 3; liveScript.tnt = 5;
+		heroScript.pSpeed = 20; heroScript.speedX = 1.5f; liveScript.live = 3; liveScript.tnt = 5; go_alphaScript.goonoff = false;
 		collisionLeftScript.wallHitLeft = false; collisionRightScript.wallHitRight = false;
 		buttonLeftScript.leftID = buttonRightScript.rightID = buttonFlyScript.flyID = buttonShotScript.shotID = buttonTntScript.tntID = 0;
 		var dynamite = Host.Prefab("dynamite");
