@@ -24,7 +24,6 @@ namespace UnityEngine
 		public static Vector3 operator *(Vector3 a, float d) => new Vector3(a.x * d, a.y * d, a.z * d);
 		public static float Distance(Vector3 a, Vector3 b) => (a - b).n.Length();
 		internal N.Vector3 n => new N.Vector3(x, y, z);
-		public override string ToString() => $"({x:0.##}, {y:0.##}, {z:0.##})";
 	}
 
 	public struct Quaternion
@@ -83,6 +82,5 @@ namespace UnityEngine
 			t = Math.Clamp(t, 0, 1);
 			return new Color(a.r + (b.r - a.r) * t, a.g + (b.g - a.g) * t, a.b + (b.b - a.b) * t, a.a + (b.a - a.a) * t);
 		}
-		public override string ToString() => $"({r:0.##}, {g:0.##}, {b:0.##}, {a:0.##})";
 	}
 }
