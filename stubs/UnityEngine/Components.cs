@@ -127,15 +127,15 @@ namespace UnityEngine
 		public TouchPhase phase;
 	}
 
-	// What the host set for the next frame; keys, buttons and touches last that one frame.
+	// What the host set for the next frame: keys, buttons and touches last that one frame.
 	public static class Input
 	{
 		internal static HashSet<string> pressed = new HashSet<string>();
-		internal static Dictionary<string, float> axes = new Dictionary<string, float>();
 		public static Touch[] touches { get; internal set; } = new Touch[0];
 		public static bool GetKeyDown(string name) => pressed.Contains(name);
 		public static bool GetButtonDown(string buttonName) => pressed.Contains(buttonName);
-		public static float GetAxis(string axisName) => axes.TryGetValue(axisName, out var v) ? v : 0;
+		// No stick is moved by the host: every axis rests at 0.
+		public static float GetAxis(string axisName) => 0;
 	}
 
 	public static class Time

@@ -196,7 +196,6 @@ namespace UnityEngine
 			now = 0;
 			frame = 0;
 			Input.pressed.Clear();
-			Input.axes.Clear();
 			Input.touches = new Touch[0];
 			Application.loadedLevelName = null;
 		}
@@ -222,7 +221,6 @@ namespace UnityEngine
 		}
 
 		public static void Press(string keyOrButton) => Input.pressed.Add(keyOrButton);
-		public static void Axis(string axisName, float value) => Input.axes[axisName] = value;
 		public static void Touches(params Touch[] touches) => Input.touches = touches;
 
 		// Two objects touched: where both have an enabled collider, each side's scripts hear of the other.
