@@ -162,15 +162,12 @@ public class LevelTests : SceneTest
 			(new snakeScript { snakedeath = death }, 0.4f), (new spiderScript { spiderdeath = death }, 0.9f),
 		};
 		var enemies = kinds.Select(k => Make("enemy", new Collider(), new Animation(), new AudioSource(), k.script)).ToArray();
-		Vector3 bat = default, butterfly = default, snake = default;
-		Func<Vector3>[] at = { () => enemies[0].transform.position, () => enemies[1].transform.position, () => enemies[2].transform.position };
-		foreach (var (y, x, snakeX) in new[] { (-7f, 30f, 8f), (-14f, 60f, 1f), (-7.1f, 42f, 8f) })
+		foreach (var (batY, butterflyX, snakeX) in new[] { (-7f, 30f, 8f), (-14f, 60f, 1f), (-7.1f, 42f, 8f) })
 		{
 			Host.Run(1);
-			(bat, butterfly, snake) = (at[0](), at[1](), at[2]());
-			Assert.Equal(y, bat.y, 0.2f);
-			Assert.Equal(x, butterfly.x, 0.6f);
-			Assert.Equal(snakeX, snake.x, 0.6f);
+			Assert.Equal(batY, enemies[0].transform.position.y, 0.2f);
+			Assert.Equal(butterflyX, enemies[1].transform.position.x, 0.6f);
+			Assert.Equal(snakeX, enemies[2].transform.position.x, 0.6f);
 		}
 		for (int i = 0; i < kinds.Length; i++)
 		{
