@@ -10,6 +10,8 @@ public class buttonFlyScript : MonoBehaviour
     /// </summary>
     [System.NonSerialized]
     public static int flyID = default(int);
+    // The finger that last pressed the button.
+    private int flyFinger = -1;
     private buttonRightScript buttonRightScript;
     private buttonLeftScript buttonLeftScript;
     public buttonFlyScript()
@@ -25,10 +27,15 @@ public class buttonFlyScript : MonoBehaviour
         for (int i = 0; i < Input.touches.Length; ++i)
         {
             Touch curTouch = Input.touches[i];
+            // That finger lets the button go wherever it lifts, or when its touch is cancelled.
+            if (curTouch.fingerId == flyFinger && (curTouch.phase == TouchPhase.Ended || curTouch.phase == TouchPhase.Canceled))
+            {
+                buttonFlyScript.flyID = 0;
+            }
             Ray ray = Camera.main.ScreenPointToRay(curTouch.position);
             RaycastHit hit = default(RaycastHit);
-            // The ray reaches 100 units; a touch counts only when the nearest collider hit is this
-            // button, so anything in front of it blocks the touch.
+            // Otherwise the ray reaches 100 units; a touch counts only when the nearest collider hit
+            // is this button, so anything in front of it blocks the touch.
             if (Physics.Raycast(ray, out hit, 100.0f))
             {
                 if (hit.collider.gameObject == gameObject)
@@ -39,6 +46,7 @@ public class buttonFlyScript : MonoBehaviour
                     // finger pressed
                         case TouchPhase.Began:
                             buttonFlyScript.flyID = 1;
+                            flyFinger = curTouch.fingerId;
                             break;
                     // finger lifted
                         case TouchPhase.Ended:

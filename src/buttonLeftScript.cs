@@ -10,6 +10,8 @@ public class buttonLeftScript : MonoBehaviour
     /// </summary>
     [System.NonSerialized]
     public static int leftID = 0;
+    // The finger that last pressed the button.
+    private int leftFinger = -1;
     private int ingamescreennumber = default(int);
     public buttonLeftScript()
     {
@@ -32,10 +34,15 @@ public class buttonLeftScript : MonoBehaviour
         for (int i = 0; i < Input.touches.Length; ++i)
         {
             Touch curTouch = Input.touches[i];
+            // That finger lets the button go wherever it lifts, or when its touch is cancelled.
+            if (curTouch.fingerId == leftFinger && (curTouch.phase == TouchPhase.Ended || curTouch.phase == TouchPhase.Canceled))
+            {
+                buttonLeftScript.leftID = 0;
+            }
             Ray ray = Camera.main.ScreenPointToRay(curTouch.position);
             RaycastHit hit = default(RaycastHit);
-            // The ray reaches 100 units; only a touch whose nearest hit is this button changes
-            // leftID.
+            // Otherwise the ray reaches 100 units; only a touch whose nearest hit is this button
+            // changes leftID.
             if (Physics.Raycast(ray, out hit, 100.0f))
             {
                 if (hit.collider.gameObject == gameObject)
@@ -47,6 +54,7 @@ public class buttonLeftScript : MonoBehaviour
                     // finger pressed
                         case TouchPhase.Began:
                             buttonLeftScript.leftID = 1;
+                            leftFinger = curTouch.fingerId;
                             break;
                     // finger lifted
                         case TouchPhase.Ended:

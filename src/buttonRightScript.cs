@@ -10,6 +10,8 @@ public class buttonRightScript : MonoBehaviour
     /// </summary>
     [System.NonSerialized]
     public static int rightID = 0;
+    // The finger that last pressed the button.
+    private int rightFinger = -1;
     private heroScript heroScript;
     public buttonRightScript()
     {
@@ -24,10 +26,15 @@ public class buttonRightScript : MonoBehaviour
         for (int i = 0; i < Input.touches.Length; ++i)
         {
             Touch curTouch = Input.touches[i];
+            // That finger lets the button go wherever it lifts, or when its touch is cancelled.
+            if (curTouch.fingerId == rightFinger && (curTouch.phase == TouchPhase.Ended || curTouch.phase == TouchPhase.Canceled))
+            {
+                buttonRightScript.rightID = 0;
+            }
             Ray ray = Camera.main.ScreenPointToRay(curTouch.position);
             RaycastHit hit = default(RaycastHit);
-            // The ray reaches 100 units; only a touch whose nearest hit is this button changes
-            // rightID.
+            // Otherwise the ray reaches 100 units; only a touch whose nearest hit is this button
+            // changes rightID.
             if (Physics.Raycast(ray, out hit, 100.0f))
             {
                 if (hit.collider.gameObject == gameObject)
@@ -39,6 +46,7 @@ public class buttonRightScript : MonoBehaviour
                     // finger pressed
                         case TouchPhase.Began:
                             buttonRightScript.rightID = 1;
+                            rightFinger = curTouch.fingerId;
                             break;
                     // finger lifted
                         case TouchPhase.Ended:

@@ -11,6 +11,9 @@ public class buttonShotScript : MonoBehaviour
 	[NonSerialized]
 	public static int shotID;
 	
+	// The finger that last pressed the button.
+	private int shotFinger = -1;
+	
 	
 	// Update is called once per frame
 	public virtual void Update()
@@ -19,18 +22,23 @@ public class buttonShotScript : MonoBehaviour
 		{
 			var touch = Input.touches[i];
 			
+			// That finger lets the button go wherever it lifts, or when its touch is cancelled.
+			if (touch.fingerId == shotFinger && (touch.phase == TouchPhase.Ended || touch.phase == TouchPhase.Canceled))
+				shotID = 0;
+			
 			var ray = Camera.main.ScreenPointToRay(touch.position);
 			
 			RaycastHit hit = default;
 			
-			// Only touches whose ray hits this button within 100 units count; touches elsewhere
-			// leave shotID unchanged.
+			// Otherwise only touches whose ray hits this button within 100 units count; touches
+			// elsewhere leave shotID unchanged.
 			if (Physics.Raycast(ray, out hit, (float)100) && hit.collider.gameObject == this.gameObject)
 			{
 				switch (touch.phase)
 				{
 					case TouchPhase.Began:
 						shotID = 1;
+						shotFinger = touch.fingerId;
 						break;
 					case TouchPhase.Ended:
 						shotID = 0;

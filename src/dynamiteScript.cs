@@ -43,14 +43,14 @@ public class dynamiteScript : MonoBehaviour
 	// Update is called once per frame
 	public virtual void Update()
 	{
-		// All seven wall fields must be assigned; a missing reference throws here every frame.
-		var distanceToWall = Vector3.Distance(this.transform.position, wall.transform.position);
-		var distanceToWallTwo = Vector3.Distance(this.transform.position, walltwo.transform.position);
-		var distanceToWallThree = Vector3.Distance(this.transform.position, wallthree.transform.position);
-		var distanceToWallFour = Vector3.Distance(this.transform.position, wallfour.transform.position);
-		var distanceToWallFive = Vector3.Distance(this.transform.position, wallfive.transform.position);
-		var distanceToWallSix = Vector3.Distance(this.transform.position, wallsix.transform.position);
-		var distanceToWallSeven = Vector3.Distance(this.transform.position, wallseven.transform.position);
+		// A wall that is gone or not assigned counts as out of range.
+		var distanceToWall = wall ? Vector3.Distance(this.transform.position, wall.transform.position) : float.PositiveInfinity;
+		var distanceToWallTwo = walltwo ? Vector3.Distance(this.transform.position, walltwo.transform.position) : float.PositiveInfinity;
+		var distanceToWallThree = wallthree ? Vector3.Distance(this.transform.position, wallthree.transform.position) : float.PositiveInfinity;
+		var distanceToWallFour = wallfour ? Vector3.Distance(this.transform.position, wallfour.transform.position) : float.PositiveInfinity;
+		var distanceToWallFive = wallfive ? Vector3.Distance(this.transform.position, wallfive.transform.position) : float.PositiveInfinity;
+		var distanceToWallSix = wallsix ? Vector3.Distance(this.transform.position, wallsix.transform.position) : float.PositiveInfinity;
+		var distanceToWallSeven = wallseven ? Vector3.Distance(this.transform.position, wallseven.transform.position) : float.PositiveInfinity;
 		// A wall at exactly 15 units still counts; the walldis flag stops a second coroutine
 		// starting while one is running.
 		if (!walldis && !(distanceToWall > 15))

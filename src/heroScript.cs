@@ -798,9 +798,9 @@
           // Destroy takes effect at the end of the frame, so the lines below still run even when
           // this object is the one tagged "Player".
           UnityEngine.Object.Destroy(GameObject.FindGameObjectWithTag("Player"));
-          // The respawn happens at the hero's current position, then the level reloads. With no
-          // lives left, or on level 5, the game-over branch runs instead.
-          if (liveScript.live > 0 && level <= 4)
+          // The respawn happens at the hero's current position, then the level reloads, level 5
+          // too. With no lives left, the game-over branch runs instead.
+          if (liveScript.live > 0 && level <= 5)
           {
             powerbarScript.energy_bar_loading = false;
             UnityEngine.Object.Instantiate(hero, transform.position, Quaternion.identity);

@@ -6,9 +6,9 @@ using Xunit;
 // Shared/jobs.md J2 to J7: touches, the mouse and keys, through the buttons to the hero.
 public class InputTests : SceneTest
 {
-	static void Tap(Vector3 at, TouchPhase phase)
+	static void Tap(Vector3 at, TouchPhase phase, int finger = 0)
 	{
-		Host.Touches(new Touch { position = new Vector2(at.x, at.y), phase = phase });
+		Host.Touches(new Touch { position = new Vector2(at.x, at.y), phase = phase, fingerId = finger });
 		Host.Frame();
 	}
 
@@ -48,6 +48,16 @@ public class InputTests : SceneTest
 			{
 				Tap(at, phase);
 				Assert.Equal(id, buttons[i].id());
+			}
+			// The finger that pressed lets go off the button, or is cancelled; another finger's
+			// release leaves the button held.
+			foreach (var end in new[] { TouchPhase.Ended, TouchPhase.Canceled })
+			{
+				Tap(at, TouchPhase.Began);
+				Tap(at + new Vector3(0, 5, 0), end, 1);
+				Assert.Equal(1, buttons[i].id());
+				Tap(at + new Vector3(0, 5, 0), end);
+				Assert.Equal(0, buttons[i].id());
 			}
 			Host.Send(button, "OnMouseDown");
 			Assert.Equal(1, buttons[i].id());

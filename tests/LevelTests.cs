@@ -32,6 +32,10 @@ public class LevelTests : SceneTest
 		Assert.Equal(2, Assert.Single(Host.Named("boom(Clone)")).transform.position.y);
 		Assert.Equal(new[] { false, false, false, true, true, true, true }, walls.Select(w => (bool)w));
 		Assert.Equal(75, scoreScript.score);
+		stick.transform.position = walls[3].transform.position;
+		Host.Run(3.05f);
+		Assert.All(walls, w => Assert.False(w));
+		Assert.Equal(175, scoreScript.score);
 	}
 
 	[Fact]
@@ -149,6 +153,13 @@ public class LevelTests : SceneTest
 		Assert.True(go_alphaScript.goonoff);
 		Assert.False(h);
 		Assert.Null(Application.loadedLevelName);
+
+		Host.Reset();
+		h = Hero();
+		heroScript.level = 5;
+		Host.Collide(h.gameObject, Make("spider", new Collider()));
+		Host.Run(1.55f);
+		Assert.Equal(("level5", false), (Application.loadedLevelName, go_alphaScript.goonoff));
 	}
 
 	[Fact]

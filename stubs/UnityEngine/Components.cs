@@ -125,6 +125,7 @@ namespace UnityEngine
 	{
 		public Vector2 position;
 		public TouchPhase phase;
+		public int fingerId;
 	}
 
 	// What the host set for the next frame: keys, buttons and touches last that one frame.

@@ -72,7 +72,8 @@ namespace UnityEngine
 		internal readonly List<Component> components = new List<Component>();
 		internal bool destroyed, prefab;
 		internal override bool alive => !destroyed;
-		public Transform transform => (Transform)components[0];
+		// As in Unity, a destroyed object's transform can no longer be read.
+		public Transform transform => destroyed ? throw new MissingReferenceException() : (Transform)components[0];
 
 		// Joins the scene; the host's prefabs stand outside it.
 		public GameObject(string name) : this(name, false) { }
@@ -158,6 +159,8 @@ namespace UnityEngine
 				c.parent = null;
 		}
 	}
+
+	public class MissingReferenceException : Exception { }
 
 	public class WaitForSeconds
 	{
@@ -304,7 +307,7 @@ namespace UnityEngine
 		{
 			o.destroyed = true;
 			scene.Remove(o);
-			foreach (var c in o.transform.children.ToArray())
+			foreach (var c in ((Transform)o.components[0]).children.ToArray())
 				Kill(c.gameObject);
 		}
 	}
