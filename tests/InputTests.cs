@@ -3,7 +3,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-// Shared/jobs.md J2 to J7: touches, the mouse and keys, through the buttons to the hero.
+// Touches, the mouse and keys, through the buttons to the hero.
 public class InputTests : SceneTest
 {
 	static void Tap(Vector3 at, TouchPhase phase, int finger = 0)

@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Shared/jobs.md J8 to J12, J15, J16: collisions, tags and level loads.
+// Collisions, tags and level loads.
 public class LevelTests : SceneTest
 {
 	[Fact]

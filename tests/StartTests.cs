@@ -2,7 +2,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-// Shared/jobs.md J1, J13, J14, J17, J18: the menu, the fades and timed removal.
+// The menu, the fades and timed removal.
 public class StartTests : SceneTest
 {
 	[Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Shared/jobs.md J19 to J21: the label font and the two camera scripts.
+// The label font and the two camera scripts.
 public class TransformTests : SceneTest
 {
 	[Fact]
