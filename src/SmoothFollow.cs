@@ -31,7 +31,7 @@ public class SmoothFollow : MonoBehaviour
     public virtual void LateUpdate()
     {
         // Early out if we don't have a target
-        if (!(bool)target)
+        if (!target)
             return;
         // Calculate the current rotation angles
         float wantedRotationAngle = target.eulerAngles.y;

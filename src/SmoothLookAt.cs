@@ -16,7 +16,7 @@ public class SmoothLookAt : MonoBehaviour
     }
     public virtual void LateUpdate()
     {
-        if ((bool)target)
+        if (target)
         {
             if (smooth)
             {
@@ -36,7 +36,7 @@ public class SmoothLookAt : MonoBehaviour
     public virtual void Start()
     {
         // Make the rigid body not change rotation
-        if ((bool)GetComponent<Rigidbody>())
+        if (GetComponent<Rigidbody>())
             GetComponent<Rigidbody>().freezeRotation = true;
     }
     #region Converted Members

@@ -18,7 +18,7 @@ public class buttonShotScript : MonoBehaviour
 	// Update is called once per frame
 	public virtual void Update()
 	{
-		for (int i = 0; i < ((Array)Input.touches).Length; i++)
+		for (int i = 0; i < Input.touches.Length; i++)
 		{
 			var touch = Input.touches[i];
 			
@@ -32,7 +32,7 @@ public class buttonShotScript : MonoBehaviour
 			
 			// Otherwise only touches whose ray hits this button within 100 units count; touches
 			// elsewhere leave shotID unchanged.
-			if (Physics.Raycast(ray, out hit, (float)100) && hit.collider.gameObject == this.gameObject)
+			if (Physics.Raycast(ray, out hit, 100f) && hit.collider.gameObject == this.gameObject)
 			{
 				switch (touch.phase)
 				{

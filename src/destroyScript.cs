@@ -10,7 +10,7 @@ public class destroyScript : MonoBehaviour
 	// Use this for initialization
 	public virtual IEnumerator Start()
 	{
-		yield return new WaitForSeconds((float)1);
+		yield return new WaitForSeconds(1f);
 		Destroy(this.gameObject);
 	}
 }

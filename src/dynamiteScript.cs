@@ -36,7 +36,7 @@ public class dynamiteScript : MonoBehaviour
 	// Use this for initialization
 	public virtual IEnumerator Start()
 	{
-		yield return new WaitForSeconds((float)3);
+		yield return new WaitForSeconds(3f);
 		Instantiate(boomParticle, this.transform.position, Quaternion.identity);
 	}
 	
@@ -92,8 +92,8 @@ public class dynamiteScript : MonoBehaviour
 		walldis = true;
 		// FindGameObjectWithTag gives null when no object carries the tag, and the score is still
 		// added after the wait.
-		Destroy(GameObject.FindGameObjectWithTag("wall"), (float)3);
-		yield return new WaitForSeconds((float)3);
+		Destroy(GameObject.FindGameObjectWithTag("wall"), 3f);
+		yield return new WaitForSeconds(3f);
 		scoreScript.score += 25;
 		walldis = false;
 	}
@@ -101,8 +101,8 @@ public class dynamiteScript : MonoBehaviour
 	public virtual IEnumerator pengtwo()
 	{
 		walldistwo = true;
-		Destroy(GameObject.FindGameObjectWithTag("walltwo"), (float)3);
-		yield return new WaitForSeconds((float)3);
+		Destroy(GameObject.FindGameObjectWithTag("walltwo"), 3f);
+		yield return new WaitForSeconds(3f);
 		scoreScript.score += 25;
 		walldistwo = false;
 	}
@@ -110,40 +110,40 @@ public class dynamiteScript : MonoBehaviour
 	public virtual IEnumerator pengthree()
 	{
 		walldisthree = true;
-		Destroy(GameObject.FindGameObjectWithTag("wallthree"), (float)3);
-		yield return new WaitForSeconds((float)3);
+		Destroy(GameObject.FindGameObjectWithTag("wallthree"), 3f);
+		yield return new WaitForSeconds(3f);
 		scoreScript.score += 25;
 		walldisthree = false;
 	}
 	public virtual IEnumerator pengfour()
 	{
 		walldistfour = true;
-		Destroy(GameObject.FindGameObjectWithTag("wallfour"), (float)3);
-		yield return new WaitForSeconds((float)3);
+		Destroy(GameObject.FindGameObjectWithTag("wallfour"), 3f);
+		yield return new WaitForSeconds(3f);
 		scoreScript.score += 25;
 		walldistfour = false;
 	}
 	public virtual IEnumerator pengfive()
 	{
 		walldistfive = true;
-		Destroy(GameObject.FindGameObjectWithTag("wallfive"), (float)3);
-		yield return new WaitForSeconds((float)3);
+		Destroy(GameObject.FindGameObjectWithTag("wallfive"), 3f);
+		yield return new WaitForSeconds(3f);
 		scoreScript.score += 25;
 		walldistfive = false;
 	}
 	public virtual IEnumerator pengsix()
 	{
 		walldistsix = true;
-		Destroy(GameObject.FindGameObjectWithTag("wallsix"), (float)3);
-		yield return new WaitForSeconds((float)3);
+		Destroy(GameObject.FindGameObjectWithTag("wallsix"), 3f);
+		yield return new WaitForSeconds(3f);
 		scoreScript.score += 25;
 		walldistsix = false;
 	}
 	public virtual IEnumerator pengseven()
 	{
 		walldistseven = true;
-		Destroy(GameObject.FindGameObjectWithTag("wallseven"), (float)3);
-		yield return new WaitForSeconds((float)3);
+		Destroy(GameObject.FindGameObjectWithTag("wallseven"), 3f);
+		yield return new WaitForSeconds(3f);
 		scoreScript.score += 25;
 		walldistseven = false;
 	}

@@ -52,7 +52,7 @@ public class go_alphaScript : MonoBehaviour
 		{
 			GetComponent<AudioSource>().PlayOneShot(goMusic);
 			goPlay = true;
-			yield return new WaitForSeconds((float)3);
+			yield return new WaitForSeconds(3f);
 			Application.LoadLevel("mainmenu");
 		}
 	}

@@ -30,6 +30,6 @@ public class grayScript : MonoBehaviour
 	public virtual void graynow()
 	{
 		// Lerp between two identical colors always yields colorgray, whatever the factor.
-		GetComponent<Renderer>().material.color = Color.Lerp(colorgray, colorgray, (float)0);
+		GetComponent<Renderer>().material.color = Color.Lerp(colorgray, colorgray, 0f);
 	}
 }

@@ -29,6 +29,6 @@ public class grayThreeScript : MonoBehaviour
 	
 	public virtual void graynow()
 	{
-		GetComponent<Renderer>().material.color = Color.Lerp(colorgray, colorgray, (float)0);
+		GetComponent<Renderer>().material.color = Color.Lerp(colorgray, colorgray, 0f);
 	}
 }
