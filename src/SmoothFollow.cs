@@ -51,13 +51,10 @@ public class SmoothFollow : MonoBehaviour
         // the target.
         transform.position = transform.position - currentRotation * Vector3.forward * distance;
         // Set the height of the camera
-        float tempVar = currentHeight;
         // Only y is replaced with the damped height; x and z keep the offset computed above.
-        Vector3 tempVar2 = transform.position;
-        float tempVar3 = tempVar;
-        tempVar2.y = tempVar3;
-        Vector3 tempVar4 = tempVar2;
-        transform.position = tempVar4;
+        Vector3 position = transform.position;
+        position.y = currentHeight;
+        transform.position = position;
         // Always look at the target
         transform.LookAt(target);
     }

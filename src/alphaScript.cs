@@ -20,12 +20,9 @@ public class alphaScript : MonoBehaviour
             // While onoff is false, the value fades from 1 to 0 in about 1.1 seconds (1 / 0.9);
             // onoff true resets it to opaque.
             alphaScript.alphachange -= 0.9f * Time.deltaTime;
-            float tempVar = alphaScript.alphachange;
-            Color tempVar2 = GetComponent<Renderer>().material.color;
-            float tempVar3 = tempVar;
-            tempVar2.a = tempVar3;
-            Color tempVar4 = tempVar2;
-            GetComponent<Renderer>().material.color = tempVar4;
+            Color color = GetComponent<Renderer>().material.color;
+            color.a = alphaScript.alphachange;
+            GetComponent<Renderer>().material.color = color;
         }
         else
         {

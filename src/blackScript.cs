@@ -11,10 +11,9 @@ public class blackScript : MonoBehaviour
     }
     public virtual void Update()
     {
-        bool tempVar = true;
         // The renderer is hidden while lightswitch is true and shown while it is false; this is
         // reapplied every frame.
-        if (lightScript.lightswitch == tempVar)
+        if (lightScript.lightswitch == true)
         {
             lightoff();
         }

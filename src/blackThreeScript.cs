@@ -11,10 +11,9 @@ public class blackThreeScript : MonoBehaviour
     }
     public virtual void Update()
     {
-        bool tempVar = true;
         // Hidden while lightswitchThree is true, shown otherwise; the state is reapplied every
         // frame rather than on change.
-        if (light_threeScript.lightswitchThree == tempVar)
+        if (light_threeScript.lightswitchThree == true)
         {
             lightoff();
         }

@@ -11,10 +11,9 @@ public class blackTwoScript : MonoBehaviour
     }
     public virtual void Update()
     {
-        bool tempVar = true;
         // Hidden while lightswitchTwo is true, shown otherwise; the state is reapplied every frame
         // rather than on change.
-        if (light_twoScript.lightswitchTwo == tempVar)
+        if (light_twoScript.lightswitchTwo == true)
         {
             lightoff();
         }

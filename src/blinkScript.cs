@@ -14,12 +14,9 @@ public class blinkScript : MonoBehaviour
         // Alpha ramps from 0 to 1 in about 1.1 seconds, then snaps back to 0, giving a repeating
         // fade-in.
         blinktimer += 0.9f * Time.deltaTime;
-        float tempVar = blinktimer;
-        Color tempVar2 = GetComponent<Renderer>().material.color;
-        float tempVar3 = tempVar;
-        tempVar2.a = tempVar3;
-        Color tempVar4 = tempVar2;
-        GetComponent<Renderer>().material.color = tempVar4;
+        Color color = GetComponent<Renderer>().material.color;
+        color.a = blinktimer;
+        GetComponent<Renderer>().material.color = color;
         if (!(blinktimer < 1))
         {
             blinktimer = 0;

@@ -22,19 +22,16 @@ public class go_alphaScript : MonoBehaviour
 	// Update is called once per frame
 	public virtual void Update()
 	{
-		bool onoff = true;
-		if (goonoff == onoff)
+		if (goonoff == true)
 		{
 			// Started every frame, but goPlay makes only the first call play and schedule the
 			// level load.
 			StartCoroutine_Auto(gotoSound());
 			// Alpha reaches 1 after about 1.1 seconds (1 / 0.9); the clamp below caps it at 1.
 			goalphachange += 0.9f * Time.deltaTime;
-			var alpha = goalphachange;
-			Color tempo;
 			// The color is written to the material before the clamp runs, so one frame may briefly
 			// exceed 1.
-			GetComponent<Renderer>().material.color = tempo = new Color(GetComponent<Renderer>().material.color.r, GetComponent<Renderer>().material.color.g, GetComponent<Renderer>().material.color.b, alpha);
+			GetComponent<Renderer>().material.color = new Color(GetComponent<Renderer>().material.color.r, GetComponent<Renderer>().material.color.g, GetComponent<Renderer>().material.color.b, goalphachange);
 		}
 		if (goalphachange < 1)
 		{

@@ -20,8 +20,7 @@ public class grayScript : MonoBehaviour
 	// Update is called once per frame
 	public virtual void Update()
 	{
-		bool onoff = true;
-		if (lightScript.lightswitch == onoff)
+		if (lightScript.lightswitch == true)
 		{
 			graynow();
 		}

@@ -20,8 +20,7 @@ public class grayThreeScript : MonoBehaviour
 	// Update is called once per frame
 	public virtual void Update()
 	{
-		bool onoff = true;
-		if (light_threeScript.lightswitchThree == onoff)
+		if (light_threeScript.lightswitchThree == true)
 		{
 			graynow();
 		}

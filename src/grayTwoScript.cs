@@ -20,8 +20,7 @@ public class grayTwoScript : MonoBehaviour
 	// Update is called once per frame
 	public virtual void Update()
 	{
-		bool onoff = true;
-		if (light_twoScript.lightswitchTwo == onoff)
+		if (light_twoScript.lightswitchTwo == true)
 		{
 			graynow();
 		}

@@ -274,13 +274,11 @@
             // pulls the hero down. At 60 fps with no input that is about 0.33 units per frame.
             if (isflying == true)
             {
-              float steerY = transform.position.y + Input.GetAxis("Vertical") * Time.deltaTime * vSpeed * speedY;
               Vector3 steerPos = transform.position;
-              steerPos.y = steerY;
+              steerPos.y += Input.GetAxis("Vertical") * Time.deltaTime * vSpeed * speedY;
               transform.position = steerPos;
-              float sinkY = transform.position.y - 1 * Time.deltaTime * vSpeed;
               Vector3 sinkPos = transform.position;
-              sinkPos.y = sinkY;
+              sinkPos.y -= 1 * Time.deltaTime * vSpeed;
               transform.position = sinkPos;
             }
             // leftRotate records the facing, so rotateVector is applied once per turn. Turning
@@ -307,24 +305,20 @@
             // whole movement, not just the push toward the wall.
             if (buttonRightScript.rightID == 1 && !collisionRightScript.wallHitRight)
             {
-              float steerX = transform.position.x + Input.GetAxis("Horizontal") * Time.deltaTime * pSpeed * speedX;
               Vector3 steerPos = transform.position;
-              steerPos.x = steerX;
+              steerPos.x += Input.GetAxis("Horizontal") * Time.deltaTime * pSpeed * speedX;
               transform.position = steerPos;
-              float walkX = transform.position.x + 1.2f * Time.deltaTime * pSpeed;
               Vector3 walkPos = transform.position;
-              walkPos.x = walkX;
+              walkPos.x += 1.2f * Time.deltaTime * pSpeed;
               transform.position = walkPos;
             }
             if (buttonLeftScript.leftID == 1 && !collisionLeftScript.wallHitLeft)
             {
-              float steerX = transform.position.x + Input.GetAxis("Horizontal") * Time.deltaTime * pSpeed * speedX;
               Vector3 steerPos = transform.position;
-              steerPos.x = steerX;
+              steerPos.x += Input.GetAxis("Horizontal") * Time.deltaTime * pSpeed * speedX;
               transform.position = steerPos;
-              float walkX = transform.position.x - 1.2f * Time.deltaTime * pSpeed;
               Vector3 walkPos = transform.position;
-              walkPos.x = walkX;
+              walkPos.x -= 1.2f * Time.deltaTime * pSpeed;
               transform.position = walkPos;
             }
             // && binds tighter than ||, so the right button alone starts the walk animation
@@ -371,13 +365,11 @@
             }
             if (buttonFlyScript.flyID == 1)
             {
-              float steerY = transform.position.y + Input.GetAxis("Vertical") * Time.deltaTime * vSpeed * speedY;
               Vector3 steerPos = transform.position;
-              steerPos.y = steerY;
+              steerPos.y += Input.GetAxis("Vertical") * Time.deltaTime * vSpeed * speedY;
               transform.position = steerPos;
-              float liftY = transform.position.y + 1.6f * Time.deltaTime * vSpeed;
               Vector3 liftPos = transform.position;
-              liftPos.y = liftY;
+              liftPos.y += 1.6f * Time.deltaTime * vSpeed;
               transform.position = liftPos;
               // Rises by 0.1 * 60 = 6 per second of holding fly, whatever the frame rate.
               isflyingtimer += 0.1f * Time.deltaTime * 60;
@@ -746,9 +738,8 @@
         Vector3 camPos = cammove.position;
         camPos.x = -150;
         cammove.position = camPos;
-        float shiftedX = transform.position.x - 23;
         Vector3 heroPos = transform.position;
-        heroPos.x = shiftedX;
+        heroPos.x -= 23;
         transform.position = heroPos;
       }
       // Unlike the other platforms, this one leaves char_up and every collider as they are.

@@ -63,9 +63,8 @@ void Awake(){
 	// Alpha climbs from 0 to 1 in about 1.1 seconds, then wraps to 0, giving the blink.
 	blinktimer+= .9f*Time.deltaTime;
 
-	var a =blinktimer;
 	var color = GetComponent<Renderer>().material.color;
-	color.a = a;	
+	color.a = blinktimer;	
 	GetComponent<Renderer>().material.color = color;
 
 		if (Input.GetButtonDown("Fire1")) 
