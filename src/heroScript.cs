@@ -205,7 +205,7 @@
     
     private buttonTntScript buttonTntScript;
     
-    private buttonShotScript bottonShotScript;
+    private buttonShotScript buttonShotScript;
     
     public virtual IEnumerator Start()
     {
